@@ -9,7 +9,7 @@ using WELVIVIK.Social;
 using WELVIVIK.Service;
 using WELVIVIK.Store;
 using WELVIVIK.Promotion;
-using WELVIVIK.Iap;
+using WELVIVIK.Editor.Service;
 using WELVIVIK.Editor;
 using WELVIVIK.IOS;
 using WELVIVIK.Android;

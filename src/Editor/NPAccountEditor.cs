@@ -13,7 +13,6 @@ using WELVIVIK.Service;
 using WELVIVIK.Promotion;
 using WELVIVIK.Store;
 using WELVIVIK.Editor.Auth;
-using WELVIVIK.Editor.Payment;
 
 
 namespace WELVIVIK.Editor

@@ -1,4 +1,3 @@
-using Obsaria.ConcurrencyUtils;
 using WELVIVIK.Editor.Util;
 using UnityEngine;
 

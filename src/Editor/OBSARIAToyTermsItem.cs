@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using WELVIVIK.Auth;
 using WELVIVIK.Editor.Util;
-using Obsaria.ConcurrencyUtils;
 
 namespace WELVIVIK.Editor
 {

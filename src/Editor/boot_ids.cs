@@ -8,7 +8,6 @@ using WELVIVIK.Service;
 using WELVIVIK.Store;
 using WELVIVIK.Promotion;
 using WELVIVIK.Editor.Util;
-using RestSharp;
 
 namespace WELVIVIK.Editor
 {

@@ -5,7 +5,6 @@ using SimpleJSON;
 
 using WELVIVIK.Auth;
 using WELVIVIK.Editor;
-using WELVIVIK.Editor.UI;
 
 namespace WELVIVIK.IOS
 {

@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using UnityEngine;
 using WELVIVIK.Editor.Common;
-using WELVIVIK.Editor.UI;
 using WELVIVIK.Editor.Util;
 using WELVIVIK.Editor.Network;
 using WELVIVIK.Auth;

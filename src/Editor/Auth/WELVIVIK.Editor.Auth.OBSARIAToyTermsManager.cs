@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using UnityEngine;
 using WELVIVIK.Editor.Common;
-using WELVIVIK.Editor.UI;
 using WELVIVIK.Auth;
 using WELVIVIK.Editor.Util;
 using WELVIVIK.Editor.Network;

@@ -11,7 +11,7 @@ namespace WELVIVIK.Editor.Network
 {
     public static class OBSARIACrypto
     {
-        private const string CommonAesKey = "YOUR_COMMON_AES_KEY_HEX";	//AES 공통키
+        private const string CommonAesKey = "7A3F9C1E5B2D4860A1C3E5F7092B4D6F";	//AES 공통키
         private const int AesKeySize = 16;
         
         #region NPSN 데이터 생성

@@ -3,7 +3,6 @@ using WELVIVIK.Auth;
 using WELVIVIK.Service;
 using WELVIVIK.Editor.Common;
 using WELVIVIK.Editor.Network;
-using WELVIVIK.Editor.Purchase;
 using WELVIVIK.Editor.Service;
 using WELVIVIK.Editor.Util;
 using WELVIVIK.RestSharp;
@@ -19,7 +18,7 @@ namespace WELVIVIK.Editor.Service
     public class OBSARIAToyServiceManager
     {
         private static volatile OBSARIAToyServiceManager _instance;
-        private static object syncRoot = new Object();
+        private static object syncRoot = new System.Object();
 
         private OBSARIAToyServiceManager()
         {

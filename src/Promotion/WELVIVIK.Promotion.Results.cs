@@ -1,0 +1,10 @@
+namespace WELVIVIK.Promotion
+{
+    public class OBSARIAToyPromotionResult : OBSARIAResult
+    {
+    }
+
+    public class OBSARIAToyPromotionShowContentClickResult : OBSARIAResult
+    {
+    }
+}

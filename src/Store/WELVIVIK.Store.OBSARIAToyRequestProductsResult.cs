@@ -1,0 +1,7 @@
+namespace WELVIVIK.Store {
+	public class OBSARIAToyRequestProductsResult : OBSARIAResult {
+	}
+
+	public enum NPBillingProductStorePromotionVisibility {
+	}
+}
