@@ -90,8 +90,7 @@ namespace WELVIVIK.Editor.Auth {
 				OBSARIAToySessionManager sessionManager = OBSARIAToySessionManager.Instance;
 
 				if(OBSARIAToyTermsManager.Instance.IsAgree(loginResult.result.termsAgree)) {
-					// Only after terms are agreed is TempSession made current and saved.
-					sessionManager.Session = sessionManager.TempSession;
+					// Only after terms are agreed is the session saved.
 					sessionManager.SaveSession();
 					action(loginResult);
 				} else {

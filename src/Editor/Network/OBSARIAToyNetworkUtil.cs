@@ -24,7 +24,7 @@ namespace WELVIVIK.Editor.Network
                     url = "https://mt-api.service.example";
                     break;
                 case OBSARIAServerEnvironmentType.Custom:
-                    url = customUrl;
+                    url = string.IsNullOrEmpty(customUrl) ? OBSARIAToyServerEnvironment.CustomBaseUrl : customUrl;
                     break;
                 default:
                     url = "https://m-api.service.example";

@@ -16,5 +16,10 @@ namespace WELVIVIK.Editor.Network
                 serverEnvironmentType = value;
             }
         }
+
+        /// <summary>
+        /// Base URL of the account server in the Custom environment, when no customUrl is passed.
+        /// </summary>
+        public static string CustomBaseUrl { get; set; }
     }
 }
