@@ -747,14 +747,12 @@ namespace WELVIVIK.Editor
 		#endregion
 
 		/// <summary>
-		/// This builds a not-supported result (errorCode 90000) and delivers it on the main thread.
-		/// A null action is ignored. The cast to T works only when T is OBSARIAToyResult or a type it
-		/// can be cast to; for a more derived result type the cast throws inside the main-thread
-		/// callback.
+		/// This builds a not-supported result (errorCode 90000) of the callback's own result type and
+		/// delivers it on the main thread. A null action is ignored.
 		/// </summary>
-		private void SendNotSupportResult<T> (Action<T> action, NPRequestTypeTag requestTypeTag) where T : OBSARIAResult
+		private void SendNotSupportResult<T> (Action<T> action, NPRequestTypeTag requestTypeTag) where T : OBSARIAResult, new()
 		{
-			OBSARIAResult toyResult = new OBSARIAToyResult ();
+			T toyResult = new T ();
 			toyResult.errorCode = 90000;
 			toyResult.errorText = "Not supported.";
 

@@ -50,7 +50,8 @@ namespace WELVIVIK.Editor.Auth {
 				toyLoginResult.errorCode= 90000;
 				toyLoginResult.errorText = "Not supported login type.";
 				toyLoginResult.errorDetail = "Not supported login type.";
-
+				toyLoginResult.requestTag = OBSARIAToyRequestManager.Instance.convertLoginTypeToRequestTypeTag(loginType);
+				OBSARIAToyMainThread.Execute<OBSARIAToyLoginResult>(action,toyLoginResult);
 				return;
 			}
 
