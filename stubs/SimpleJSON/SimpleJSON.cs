@@ -21,7 +21,6 @@ namespace SimpleJSON
         public virtual JSONNode this[int index]
         {
             get { return null; }
-            set { }
         }
 
         public virtual int Count
@@ -32,7 +31,6 @@ namespace SimpleJSON
         public virtual string Value
         {
             get { return ""; }
-            set { }
         }
 
         public int AsInt
@@ -206,25 +204,7 @@ namespace SimpleJSON
 
         public override JSONNode this[int index]
         {
-            get
-            {
-                if (index < 0 || index >= items.Count)
-                {
-                    return null;
-                }
-                return items[index];
-            }
-            set
-            {
-                if (index < 0 || index >= items.Count)
-                {
-                    Add(value);
-                }
-                else
-                {
-                    items[index] = value is null ? JSONData.Null() : value;
-                }
-            }
+            get { return index >= 0 && index < items.Count ? items[index] : null; }
         }
 
         public override int Count
@@ -290,11 +270,6 @@ namespace SimpleJSON
         public override string Value
         {
             get { return text; }
-            set
-            {
-                kind = value is null ? Kind.Null : Kind.String;
-                text = value is null ? "" : value;
-            }
         }
 
         internal override void SetNumber(string rawText)
@@ -340,31 +315,9 @@ namespace SimpleJSON
             this.key = key;
         }
 
-        private void Set(JSONNode value)
-        {
-            owner[key] = value;
-        }
-
-        public override JSONNode this[string childKey]
-        {
-            get { return new JSONLazyCreator(this, childKey); }
-            set
-            {
-                JSONClass obj = new JSONClass();
-                obj[childKey] = value;
-                Set(obj);
-            }
-        }
-
-        public override string Value
-        {
-            get { return ""; }
-            set { Set(new JSONData(value)); }
-        }
-
         internal override void SetNumber(string text)
         {
-            Set(JSONData.Number(text));
+            owner[key] = JSONData.Number(text);
         }
 
         internal override bool IsNullLike
