@@ -36,20 +36,17 @@ namespace WELVIVIK.RestSharp
             RestResponse response = new RestResponse();
             try
             {
-                using (HttpRequestMessage message = new HttpRequestMessage(ToHttpMethod(request.Method), url))
+                using (HttpRequestMessage message = new HttpRequestMessage(new HttpMethod(request.Method.ToString()), url))
                 {
-                    foreach (Parameter parameter in request.Parameters)
-                    {
-                        if (parameter.Type == ParameterType.RequestBody && parameter.Value != null)
-                        {
-                            message.Content = ToContent(parameter);
-                        }
-                    }
                     foreach (Parameter parameter in request.Parameters)
                     {
                         if (parameter.Type == ParameterType.HttpHeader)
                         {
                             message.Headers.TryAddWithoutValidation(parameter.Name, parameter.Value as string);
+                        }
+                        else if (parameter.Value != null)
+                        {
+                            message.Content = ToContent(parameter);
                         }
                     }
                     using (HttpResponseMessage httpResponse = await httpClient.SendAsync(message))
@@ -99,21 +96,6 @@ namespace WELVIVIK.RestSharp
             }
             content.Headers.ContentType = contentType;
             return content;
-        }
-
-        private static HttpMethod ToHttpMethod(Method method)
-        {
-            switch (method)
-            {
-                case Method.POST:
-                    return HttpMethod.Post;
-                case Method.PUT:
-                    return HttpMethod.Put;
-                case Method.DELETE:
-                    return HttpMethod.Delete;
-                default:
-                    return HttpMethod.Get;
-            }
         }
     }
 }
