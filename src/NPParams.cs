@@ -22,13 +22,15 @@ namespace WELVIVIK
     }
 
     /// <summary>
-    /// Permissions to ask the player for at runtime.
+    /// Permissions to ask the player for at runtime, and the reason shown for asking.
     /// </summary>
     public class OBSARIARequestPermissionInfo
     {
         private List<string> permissions = new List<string>();
 
         public bool VisiblePrefix { get; set; }
+
+        public string RationaleMsg { get; set; }
 
         public void AddPermission(string permission)
         {

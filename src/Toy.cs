@@ -268,6 +268,7 @@ namespace WELVIVIK
             // build an OBSARIARequestPermissionInfo themselves and use the other overload.
             OBSARIARequestPermissionInfo permissionInfo = new OBSARIARequestPermissionInfo();
             permissionInfo.VisiblePrefix = true;
+            permissionInfo.RationaleMsg = rationaleMsg;
 
             // Permissions are added in list order. A null list throws NullReferenceException here,
             // before the backend is called. An empty list is forwarded with no permissions.
@@ -276,9 +277,7 @@ namespace WELVIVIK
                 permissionInfo.AddPermission(permissions[i]);
             }
 
-            // The rationaleMsg parameter is not used on this path; only the permission list,
-            // requestCode and action are forwarded. requestCode should stay below 10000, as the
-            // summary states.
+            // requestCode should stay below 10000, as the summary states.
             RequestPermissions(permissionInfo, requestCode, action);
         }
 

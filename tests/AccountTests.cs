@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Net;
 using ToyStubs;
 using UnityEngine;
 using WELVIVIK;
@@ -113,6 +114,7 @@ namespace ToyTests
                 OBSARIAToyLoginResult result = Host.Login(view => { view.cancelButton.onClick.Invoke(); });
 
                 Host.RunFrames(2);
+                Assert.Equal(-1, result.errorCode);
                 Assert.Null(ShownView());
                 Assert.NotEqual(result.result.npToken, savedToken);
                 Assert.Equal(savedToken, Host.SavedSession().npToken);
@@ -137,6 +139,30 @@ namespace ToyTests
                 Assert.Equal(9999, session.type);
                 Assert.Equal(serviceId, session.serviceId);
                 Assert.Equal(first.result.npSN, Host.SavedSession().npsn);
+            }
+        }
+
+        [Fact]
+        public void TheSessionSavedAtLoginIsFoundOnTheNextStart()
+        {
+            using (AccountServer server = Host.NewServer())
+            {
+                // A first start with no session saved, then a start that finds one saved under
+                // another service ID.
+                foreach (string storedSession in new[] { null, "{\"serviceId\":\"another\"}" })
+                {
+                    Host.RunFrames(2);
+                    PlayerPrefs.DeleteKey(Host.SessionKey);
+                    if (storedSession != null)
+                    {
+                        PlayerPrefs.SetString(Host.SessionKey, OBSARIACrypto.Encrypt(OBSARIAToyCryptType.Common, storedSession));
+                    }
+                    Host.RestartSession();
+                    OBSARIAToyLoginResult login = Host.Login(view => { view.allAgreeButton.onClick.Invoke(); });
+
+                    Host.RestartSession();
+                    Assert.Equal(login.result.npSN, OBSARIAToySessionManager.Instance.Session.npsn);
+                }
             }
         }
 
@@ -176,6 +202,20 @@ namespace ToyTests
 
                 Assert.Equal(-1, result.errorCode);
                 Assert.StartsWith("HttpStatusCode: 404", result.errorDetail);
+            }
+
+            using (HttpListener failing = new HttpListener())
+            {
+                OBSARIAToyServerEnvironment.CustomBaseUrl = "http://127.0.0.1:" + Host.FreePort();
+                failing.Prefixes.Add(OBSARIAToyServerEnvironment.CustomBaseUrl + "/");
+                failing.Start();
+                failing.GetContextAsync().ContinueWith(context =>
+                {
+                    context.Result.Response.StatusCode = 503;
+                    context.Result.Response.Close();
+                });
+
+                Assert.Equal(10019, Host.Call<OBSARIAToyResult>(Host.Toy.EnterToy).errorCode);
             }
         }
     }

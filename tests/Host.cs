@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using ToyStubs;
 using UnityEngine;
@@ -111,14 +112,28 @@ namespace ToyTests
             }
         }
 
+        public static string SessionKey
+        {
+            get { return OBSARIAToyCommonDataManager.Instance.CommonData.serviceId + OBSARIACrypto.Encrypt(OBSARIAToyCryptType.Common, "toysession"); }
+        }
+
         /// <summary>
         /// The session as saved in PlayerPrefs, after the queued writes have run.
         /// </summary>
         public static OBSARIAToySession SavedSession()
         {
             RunFrames(2);
-            string key = OBSARIAToyCommonDataManager.Instance.CommonData.serviceId + OBSARIACrypto.Encrypt(OBSARIAToyCryptType.Common, "toysession");
-            return JsonUtility.FromJson<OBSARIAToySession>(OBSARIACrypto.Decrypt(OBSARIAToyCryptType.Common, PlayerPrefs.GetString(key)));
+            return JsonUtility.FromJson<OBSARIAToySession>(OBSARIACrypto.Decrypt(OBSARIAToyCryptType.Common, PlayerPrefs.GetString(SessionKey)));
+        }
+
+        /// <summary>
+        /// Lets the queued writes run, then drops the session manager, so that its next use loads
+        /// the session from PlayerPrefs as the next start of the app does.
+        /// </summary>
+        public static void RestartSession()
+        {
+            RunFrames(2);
+            typeof(OBSARIAToySessionManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
     }
 }

@@ -55,15 +55,8 @@ namespace WELVIVIK.RestSharp
                         response.StatusCode = httpResponse.StatusCode;
                         response.RawBytes = body;
                         response.Content = Encoding.UTF8.GetString(body);
-                        if (httpResponse.IsSuccessStatusCode)
-                        {
-                            response.ResponseStatus = ResponseStatus.Completed;
-                        }
-                        else
-                        {
-                            response.ResponseStatus = ResponseStatus.Error;
-                            response.ErrorMessage = httpResponse.ReasonPhrase;
-                        }
+                        // Any answer, whatever its HTTP status, is Completed and leaves ErrorMessage null.
+                        response.ResponseStatus = ResponseStatus.Completed;
                     }
                 }
             }

@@ -95,11 +95,14 @@ namespace WELVIVIK.Editor.Auth {
 					sessionManager.SaveSession();
 					action(loginResult);
 				} else {
-					// On the terms path, loginResult is returned whatever agreeResult is. The
-					// caller cannot see a refusal from this result.
+					// On the terms path, a refusal or a failed agreement is returned in loginResult's
+					// error fields.
 					OBSARIAToyTermsManager.Instance.ShowTerms(loginResult.result.termsAgree, (agreeResult) => {
 						if(0 != agreeResult.errorCode) {
 							sessionManager.ClearTempSession();
+							loginResult.errorCode = agreeResult.errorCode;
+							loginResult.errorText = agreeResult.errorText;
+							loginResult.errorDetail = agreeResult.errorDetail;
 						}
 						if(null != action) {
 							action(loginResult);

@@ -89,9 +89,9 @@ namespace WELVIVIK.Editor.Common {
 		private void LoadSession () {
 
 			if (false == OBSARIAToyPlayerPrefsUtil.Instance.HasKey (sessionKey)) {
-				// A new session here has no serviceId, so the check below resets it on every later
-				// load and saves an empty session again.
+				// A new session keeps the service ID, so the check below passes on the next load.
 				session = new OBSARIAToySession ();
+				session.serviceId = serviceId;
 				SaveSession ();
 				return;
 			}
@@ -101,11 +101,13 @@ namespace WELVIVIK.Editor.Common {
 
 			session = JsonUtility.FromJson<OBSARIAToySession> (decrypt);
 
-			// A session saved under another service ID is reset and saved again as empty.
+			// A session saved under another service ID is reset and saved again as empty, with
+			// this service ID.
 			if (false == String.Equals (OBSARIAToyCommonDataManager.Instance.CommonData.serviceId, session.serviceId)) {
 				/* 다른 ID로 세션이 저장되어있을 경우. 세션 초기화 */
 				OBSARIAToyPlayerPrefsUtil.Instance.DeleteKey (sessionKey);
 				session = new OBSARIAToySession ();
+				session.serviceId = serviceId;
 				SaveSession ();
 			}
 		}

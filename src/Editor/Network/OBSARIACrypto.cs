@@ -157,7 +157,7 @@ namespace WELVIVIK.Editor.Network
             
             try
             {
-                var aes = new RijndaelManaged();
+                using var aes = new RijndaelManaged();
                 var key = new byte[OBSARIACrypto.AesKeySize];
 
                 Array.Copy(encryptKey, 0, key, 0, Math.Min(encryptKey.Length, OBSARIACrypto.AesKeySize));
@@ -166,7 +166,7 @@ namespace WELVIVIK.Editor.Network
                 aes.KeySize = 128;
                 aes.Key = key;
 
-                var encryptor = aes.CreateEncryptor();
+                using var encryptor = aes.CreateEncryptor();
                 var result = encryptor.TransformFinalBlock(plainBytes, 0, plainBytes.Length);
                 return result;
             }
@@ -192,7 +192,7 @@ namespace WELVIVIK.Editor.Network
 
             try
             {
-                var aes = new RijndaelManaged ();
+                using var aes = new RijndaelManaged ();
                 var key = new byte[OBSARIACrypto.AesKeySize];
 
                 Array.Copy(decryptKey, 0, key, 0, Math.Min(decryptKey.Length, OBSARIACrypto.AesKeySize));
@@ -201,7 +201,7 @@ namespace WELVIVIK.Editor.Network
                 aes.KeySize = 128;
                 aes.Key = key;
 
-                var encryptor = aes.CreateDecryptor();
+                using var encryptor = aes.CreateDecryptor();
                 var result = encryptor.TransformFinalBlock(encryptBytes, 0, encryptBytes.Length);
                 return result;
             }

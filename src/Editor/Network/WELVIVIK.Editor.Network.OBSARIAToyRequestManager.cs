@@ -121,7 +121,7 @@ namespace WELVIVIK.Editor.Network{
 			} else if(response.ResponseStatus == ResponseStatus.Aborted) {
 				/* connection error */
 				errorCode = 10007;
-			} else if(response.ResponseStatus == ResponseStatus.Error) {
+			} else {
 				/* response error */
 				switch (response.StatusCode) {
 					case System.Net.HttpStatusCode.BadRequest:
