@@ -94,7 +94,7 @@ namespace WELVIVIK.Editor
 			}
 		}
 
-		public void Dissmiss ()
+		public void Dismiss ()
 		{
 			Destroy (this.gameObject);
 		}
@@ -108,7 +108,7 @@ namespace WELVIVIK.Editor
 			if (cancelButtonAction != null) {
 				cancelButtonAction ();
 			}
-			Dissmiss ();
+			Dismiss ();
 		}
 
 		public void OnProcessConfirmButton ()
@@ -116,7 +116,7 @@ namespace WELVIVIK.Editor
 			if (confirmButtonAction != null) {
 				confirmButtonAction ();
 			}
-			Dissmiss ();
+			Dismiss ();
 		}
 
 	}

@@ -90,7 +90,7 @@ namespace WELVIVIK.Editor
             cancelButton.spriteState = closeButtonSpriteState;
         }
 
-        public void Dissmiss()
+        public void Dismiss()
         {
             // Destroy runs on the main thread because the agree callback may arrive on another
             // thread.
@@ -140,7 +140,7 @@ namespace WELVIVIK.Editor
                     {
                         agreeAction(agreeTermsResult); // send requested terms data to Agreement view 
                     }
-                    Dissmiss();
+                    Dismiss();
                 }
                 else 
                 {
@@ -150,7 +150,7 @@ namespace WELVIVIK.Editor
                         agreeAction(agreeTermsResult);
                     }
 
-                    Dissmiss();
+                    Dismiss();
                 }
             });
         }
@@ -162,7 +162,7 @@ namespace WELVIVIK.Editor
             {
                 cancelAction.Invoke();
             }
-            Dissmiss();
+            Dismiss();
         }
     }
 }

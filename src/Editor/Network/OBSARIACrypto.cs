@@ -17,12 +17,12 @@ namespace WELVIVIK.Editor.Network
         #region NPSN 데이터 생성
         public static string EncodeHmacSha256(string encryptKey, string plainText)
         {
-            byte[] ihashedCodeKey = Encoding.UTF8.GetBytes (encryptKey);
+            byte[] keyBytes = Encoding.UTF8.GetBytes (encryptKey);
             string strResult;
 
             var plainTextByte = Encoding.UTF8.GetBytes (plainText);
-            using (var hmcsha256 = new HMACSHA256 (ihashedCodeKey)) {
-            	strResult = OBSARIAByteUtil.BytesToHexString (hmcsha256.ComputeHash (plainTextByte));
+            using (var hmacSha256 = new HMACSHA256 (keyBytes)) {
+            	strResult = OBSARIAByteUtil.BytesToHexString (hmacSha256.ComputeHash (plainTextByte));
             }
 
             return strResult;
@@ -201,8 +201,8 @@ namespace WELVIVIK.Editor.Network
                 aes.KeySize = 128;
                 aes.Key = key;
 
-                using var encryptor = aes.CreateDecryptor();
-                var result = encryptor.TransformFinalBlock(encryptBytes, 0, encryptBytes.Length);
+                using var decryptor = aes.CreateDecryptor();
+                var result = decryptor.TransformFinalBlock(encryptBytes, 0, encryptBytes.Length);
                 return result;
             }
             catch (Exception e)

@@ -57,7 +57,7 @@ namespace WELVIVIK.Editor.Network
             AddParameter("body", bodyArgs, ParameterType.RequestBody);
         }
 
-        public void SetMehotd(Method method)
+        public void SetMethod(Method method)
         {
             this.Method = method;
         }
