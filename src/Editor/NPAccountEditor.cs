@@ -768,7 +768,7 @@ namespace WELVIVIK.Editor
 				// Delivery is deferred to the main thread, so the callback never runs
 				// synchronously inside the calling method.
 				OBSARIAToyMainThread.Execute (() => {
-					action ((T)toyResult);
+					action (toyResult);
 				});
 			}
 		}

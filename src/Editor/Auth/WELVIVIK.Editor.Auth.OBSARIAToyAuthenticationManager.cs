@@ -57,7 +57,6 @@ namespace WELVIVIK.Editor.Auth {
 
 			ToyLogin (loginType, (loginResult) => {
 
-				var errorCode = loginResult.errorCode;
 				// The tag is set after the inner flow finishes, so both success and error results
 				// carry it.
 				loginResult.requestTag = OBSARIAToyRequestManager.Instance.convertLoginTypeToRequestTypeTag(loginType);
@@ -148,7 +147,7 @@ namespace WELVIVIK.Editor.Auth {
 
 
 		
-		private void SaveTempSession(NPLoginType loginType, WELVIVIK.Auth.OBSARIAToyLoginResult loginResult, string emailId="") {
+		private void SaveTempSession(NPLoginType loginType, OBSARIAToyLoginResult loginResult, string emailId="") {
 			
 			OBSARIAToyLoginResult.ResultSet  resultSet = loginResult.result;
 			// When result is null, nothing is written, and the session keeps its earlier values.

@@ -97,7 +97,7 @@ namespace WELVIVIK.Editor.Auth {
 				}, () => {	// DoNotShow
 					OBSARIAToyLogger.Log ("LOG - TOY : AGREE!!!!");
 
-					WELVIVIK.Auth.OBSARIAToyAgreeTermResult result = new OBSARIAToyAgreeTermResult ();
+					OBSARIAToyAgreeTermResult result = new OBSARIAToyAgreeTermResult ();
 				
 					result.errorCode = -1;
 					result.errorText = "errorCode";
@@ -112,7 +112,7 @@ namespace WELVIVIK.Editor.Auth {
 		
 		public void AgreeTerms (List<OBSARIAToyTerm> termsList, Action<OBSARIAToyAgreeTermResult> action) {
 			
-			WELVIVIK.Editor.Network.OBSARIAToyAgreeTermsRequest request = new WELVIVIK.Editor.Network.OBSARIAToyAgreeTermsRequest (termsList);
+			OBSARIAToyAgreeTermsRequest request = new OBSARIAToyAgreeTermsRequest (termsList);
 			
 			OBSARIAToyRequestManager.Instance.Execute<OBSARIAToyAgreeTermResult> (request, (agreeTermsResult) => {
 				if (0 == agreeTermsResult.errorCode) {
@@ -133,11 +133,11 @@ namespace WELVIVIK.Editor.Auth {
 		}
 
 		// Get Terms List
-		public void GetTermsList (Action<WELVIVIK.Auth.OBSARIAToyTermsListResult> action) {
+		public void GetTermsList (Action<OBSARIAToyTermsListResult> action) {
 			
-			WELVIVIK.Editor.Network.OBSARIAToyGetTermsListRequest request = new WELVIVIK.Editor.Network.OBSARIAToyGetTermsListRequest ("app");
+			OBSARIAToyGetTermsListRequest request = new OBSARIAToyGetTermsListRequest ("app");
 			
-			OBSARIAToyRequestManager.Instance.Execute<WELVIVIK.Auth.OBSARIAToyTermsListResult> (request, (getTermsListResult) => {
+			OBSARIAToyRequestManager.Instance.Execute<OBSARIAToyTermsListResult> (request, (getTermsListResult) => {
 				if (null != action) {
 					action (getTermsListResult);
 				}

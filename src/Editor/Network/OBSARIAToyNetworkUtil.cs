@@ -165,8 +165,7 @@ public static string GetBaseUrlForPushServer(string customUrl = "")
 
             if (!string.IsNullOrEmpty(gaid))
             {
-                string encryptData = OBSARIACrypto.EncodeHmacSha256("GAID_HMAC_KEY_PLACEHOLDER", gaid);
-                gaid = encryptData;
+                gaid = OBSARIACrypto.EncodeHmacSha256("GAID_HMAC_KEY_PLACEHOLDER", gaid);
             }
 
             headers.Add("gaid", gaid);

@@ -76,9 +76,9 @@ namespace WELVIVIK.Editor.Network{
 					responseResult = OBSARIAToyNetworkUtil.MakeErrorResult(type, new RestSharp.Serializers.JsonSerializer().Serialize(errorMap));
 				}
 				OBSARIAToyLogger.Log ("Result(" + request.GetType () + ") : errorCode " + responseResult.errorCode);
-				// The boxing cast throws InvalidCastException if T is not the runtime type the
-				// util created from typeof(T).
-				callback (((T)(System.Object)responseResult));
+				// The cast throws InvalidCastException if T is not the runtime type the util
+				// created from typeof(T).
+				callback ((T)responseResult);
 			});
 		}
 
