@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using WELVIVIK.Auth;
+using WELVIVIK.Editor.Auth;
 using WELVIVIK.Editor.Util;
 
 namespace WELVIVIK.Editor
@@ -71,7 +72,7 @@ namespace WELVIVIK.Editor
             termsTitleText.text = this.terms.title ?? "";
 
             // Only 1 shows as ticked; 0 (not yet chosen) and 2 (declined) both show the empty box.
-            var checkBoxSprite = this.terms.isAgree == 1 ? TermsAgreeSprite : TermsDisagreeSprite;
+            var checkBoxSprite = this.terms.isAgree == OBSARIAToyTermsManager.TermsAgree ? TermsAgreeSprite : TermsDisagreeSprite;
             agreeCheckBox.image.sprite = checkBoxSprite;
             showTermsDetailButton.image.sprite = OBSARIAToyUIManager.GenerateSprite("terms_contents_view_btn_normal");
             showTermsDetailButton.spriteState = ShowTermsDetailSpriteState;
@@ -84,14 +85,14 @@ namespace WELVIVIK.Editor
             Sprite agreeSprite;
             // 0 and 2 both become 1, and 1 becomes 2, so after the first click the value never
             // returns to 0.
-            if (terms.isAgree == 2 || terms.isAgree == 0)
+            if (terms.isAgree == OBSARIAToyTermsManager.TermsDisagree || terms.isAgree == OBSARIAToyTermsManager.TermsNone)
             {
-                isAgree = 1;
+                isAgree = OBSARIAToyTermsManager.TermsAgree;
                 agreeSprite = TermsAgreeSprite;
             }
             else
             {
-                isAgree = 2;
+                isAgree = OBSARIAToyTermsManager.TermsDisagree;
                 agreeSprite = TermsDisagreeSprite;
             }
 

@@ -106,7 +106,7 @@ namespace WELVIVIK.Editor
             // This changes the shared term objects, so the caller's list shows the ticks too.
             foreach(OBSARIAToyTerm term in termsList)
             {
-                term.isAgree = 1; // Agree All terms
+                term.isAgree = OBSARIAToyTermsManager.TermsAgree; // Agree All terms
             }
 
             // Reuses the normal agree path so the same check and send happen.
@@ -115,18 +115,17 @@ namespace WELVIVIK.Editor
 
         public void OnClickAgreeButton()
         {
-            // One unticked required term (optional == 0, isAgree != 1) stops the whole send and
-            // keeps the popup open.
+            // One unticked required term stops the whole send and keeps the popup open.
             foreach(OBSARIAToyTerm term in termsList) {
-                if (term.optional == 0 && term.isAgree != 1) {
+                if (term.optional == OBSARIAToyTermsManager.TermsTypeRequired && term.isAgree != OBSARIAToyTermsManager.TermsAgree) {
                     OBSARIAToyLogger.Log("LOG - TOY : You must agree to Terms to start using this service.");
                     return;
                 }
 
                 // Check isAgree when user not requested always.
-                if(term.optional == 1 && term.isAgree == 0)
+                if(term.optional == OBSARIAToyTermsManager.TermsTypeOptional && term.isAgree == OBSARIAToyTermsManager.TermsNone)
                 {
-                    term.isAgree = 2;
+                    term.isAgree = OBSARIAToyTermsManager.TermsDisagree;
                 }
             }
 

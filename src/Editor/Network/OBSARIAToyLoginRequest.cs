@@ -16,14 +16,14 @@ namespace WELVIVIK.Editor.Network
 
             Dictionary<string, string> headers = OBSARIAToyNetworkUtil.GetDefaultHeaderForBoltRequest(EncryptType);
 
-            if (memType == 9999)
+            if (memType == (int)NPLoginType.NPLoginTypeGuest)
             {
                 headers ["npsn"] = "0";
             }
             this.SetHeader(headers);
 
             Dictionary<string, object> body = OBSARIAToyLoginRequestUtil.GetRequestBody (emailId, fbBizToken);
-            if (memType != 9999)
+            if (memType != (int)NPLoginType.NPLoginTypeGuest)
             {
                 body.Add ("userID", userId);
             }
