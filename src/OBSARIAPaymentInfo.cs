@@ -85,8 +85,6 @@ namespace WELVIVIK
 
         public override string ToString()
         {
-            // NXPJSONStringBuilder is not shown, so how it renders null fields or the two
-            // dictionaries is not stated here; the key names below are the ones this text carries.
             NXPJSONStringBuilder stringBuilder = new NXPJSONStringBuilder();
             // Fields are appended in a fixed order: productId, itemId, characterId, meta,
             // servicePayload. Anything that reads this text by key name depends on these exact
