@@ -47,15 +47,15 @@ namespace WELVIVIK.Editor
 			alertObject.AddComponent<OBSARIAToyAlertDialog> ();
 			OBSARIAToyAlertDialog alertDialog = alertObject.GetComponent<OBSARIAToyAlertDialog> ();
 			
-			Transform titleWrapTransForm = alertObject.transform.Find ("Overlay").Find("Window");
-			alertDialog.titleLabel = titleWrapTransForm.Find ("Title").GetComponent<Text> ();
-			alertDialog.messageLabel = titleWrapTransForm.Find ("Message").GetComponent<Text> ();
+			Transform windowTransform = alertObject.transform.Find ("Overlay").Find("Window");
+			alertDialog.titleLabel = windowTransform.Find ("Title").GetComponent<Text> ();
+			alertDialog.messageLabel = windowTransform.Find ("Message").GetComponent<Text> ();
 
-			Transform buttonGroupTransForm = titleWrapTransForm.Find ("ButtonGroup");
-			alertDialog.confirmButton = buttonGroupTransForm.Find ("confirmButton").GetComponent<Button> ();
-			alertDialog.confirmButtonLabel = buttonGroupTransForm.Find ("confirmButton").Find ("Text").GetComponent <Text> ();
-			alertDialog.cancelButton = buttonGroupTransForm.Find ("cancelButton").GetComponent<Button> ();
-			alertDialog.cancelButtonLabel = buttonGroupTransForm.Find ("cancelButton").Find ("Text").GetComponent <Text> ();
+			Transform buttonGroupTransform = windowTransform.Find ("ButtonGroup");
+			alertDialog.confirmButton = buttonGroupTransform.Find ("confirmButton").GetComponent<Button> ();
+			alertDialog.confirmButtonLabel = buttonGroupTransform.Find ("confirmButton").Find ("Text").GetComponent <Text> ();
+			alertDialog.cancelButton = buttonGroupTransform.Find ("cancelButton").GetComponent<Button> ();
+			alertDialog.cancelButtonLabel = buttonGroupTransform.Find ("cancelButton").Find ("Text").GetComponent <Text> ();
 
 			alertDialog.confirmButton.onClick.AddListener (() => {
 				alertDialog.OnProcessConfirmButton ();

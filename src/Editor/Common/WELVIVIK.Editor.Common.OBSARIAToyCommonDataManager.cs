@@ -64,8 +64,8 @@ namespace WELVIVIK.Editor.Common {
 		/* ================== Common Data =================== */
 
 		public void SaveCommonData() {
-			var JsonString = JsonUtility.ToJson (commonData);
-			var encrypted = OBSARIACrypto.Encrypt (OBSARIAToyCryptType.Common, JsonString);
+			var jsonString = JsonUtility.ToJson (commonData);
+			var encrypted = OBSARIACrypto.Encrypt (OBSARIAToyCryptType.Common, jsonString);
 			OBSARIAToyPlayerPrefsUtil.Instance.SetString (commonDataKey, encrypted);
 			OBSARIAToyPlayerPrefsUtil.Instance.Save ();
 		}
