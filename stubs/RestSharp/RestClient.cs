@@ -73,6 +73,7 @@ namespace WELVIVIK.RestSharp
         private static HttpContent ToContent(Parameter parameter)
         {
             HttpContent content;
+            MediaTypeHeaderValue contentType = new MediaTypeHeaderValue(parameter.ContentType);
             byte[] bytes = parameter.Value as byte[];
             if (bytes != null)
             {
@@ -81,10 +82,6 @@ namespace WELVIVIK.RestSharp
             else
             {
                 content = new ByteArrayContent(Encoding.UTF8.GetBytes(Convert.ToString(parameter.Value)));
-            }
-            MediaTypeHeaderValue contentType = new MediaTypeHeaderValue(parameter.ContentType);
-            if (bytes == null)
-            {
                 contentType.CharSet = "utf-8";
             }
             content.Headers.ContentType = contentType;
